@@ -62,9 +62,9 @@ namespace BitViewer {
 		private void InitBitSizeSelector() {
 			// The Key of each pair is the DataBitType, which is what SelectedValue returns and
 			// what the saved BitSize is matched against.
-			cboxBitSize.DataSource = EnumUtils.GetStringValuePairs<DataBitType>();
 			cboxBitSize.DisplayMember = "Value";
 			cboxBitSize.ValueMember = "Key";
+			cboxBitSize.DataSource = EnumUtils.GetStringValuePairs<DataBitType>();
 		}
 
 		/// <summary>
@@ -126,12 +126,12 @@ namespace BitViewer {
 		private void LoadApplicationSettings() {
 			// Load Settings
 			Properties.Settings logFile = Properties.Settings.Default;
-			// Restore Data Controls
-			bvcOne.Value = logFile.Data1Value;
-			bvcTwo.Value = logFile.Data2Value;
 			// Setting SelectedValue raises SelectedIndexChanged, which pushes the restored bit
 			// type to both data controls and all visualisers.
 			cboxBitSize.SelectedValue = logFile.BitSize;
+			// Restore Data Controls
+			bvcOne.Value = logFile.Data1Value;
+			bvcTwo.Value = logFile.Data2Value;
 
 			// Restore View (View/Editor Mode)
 			btnViewMode.Checked = logFile.ExpandedView;
@@ -252,6 +252,7 @@ namespace BitViewer {
 		/// <param name="e">Arguements of the Event</param>
 		private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
 			SaveApplicationSettings();
+			trayMainApp.Visible = false;
 			// Application.Exit closes with CloseReason.ApplicationExitCall, so the closing handler
 			// does not cancel it.
 			Application.Exit();

@@ -53,7 +53,7 @@ namespace BitView.Core
                 return 0;
 
             string bin = Convert.ToString((long)data, 2);
-            return bin.LastIndexOf('1') + 1;
+            return bin.Length;
         }
 
         public static uint Join(uint d1, uint d2)

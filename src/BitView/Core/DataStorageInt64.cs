@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace BitView.Core
@@ -40,11 +41,19 @@ namespace BitView.Core
                     data = val;
                     // Raise event that data has changed.
                     OnPropertyChanged("Data");
+                    if (DataChanged != null) {
+                        DataChanged(this, EventArgs.Empty);
+                    }
                 }
 
             }
         }
 
+
+        /// <summary>
+        /// Raised with the "Data" change; simple Windows Forms bindings listen to it by name.
+        /// </summary>
+        public event EventHandler DataChanged;
 
         private DataBitType bitType;
         [Bindable(true)]
