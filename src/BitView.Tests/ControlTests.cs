@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using BitView.Controls;
 using BitView.Core;
 using NUnit.Framework;
@@ -39,6 +40,15 @@ namespace BitView.Tests
             visualizer.Offset = 3;
             visualizer.Offset = 4;
             Assert.AreEqual(3, visualizer.Offset);
+        }
+
+        [Test]
+        public void MaxSizeBelowThirtyTwoIsSerialized() {
+            BitViewVisualizerControl visualizer = new BitViewVisualizerControl();
+            PropertyDescriptor maxSize = TypeDescriptor.GetProperties(visualizer)["MaxSize"];
+            Assert.IsFalse(maxSize.ShouldSerializeValue(visualizer));
+            visualizer.MaxSize = 8;
+            Assert.IsTrue(maxSize.ShouldSerializeValue(visualizer));
         }
     }
 }

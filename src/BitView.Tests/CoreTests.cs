@@ -82,7 +82,7 @@ namespace BitView.Tests
             Assert.AreEqual("FF", Format(hex, 255L, typeof(string)));
             Assert.AreEqual("", Format(hex, 0L, typeof(string)));
             Assert.AreEqual(255L, Parse(hex, "0xff", typeof(long)));
-            Assert.AreEqual(0, Parse(hex, "", typeof(long)));
+            Assert.That(Parse(hex, "", typeof(long)), Is.TypeOf<long>().And.EqualTo(0));
         }
 
         [Test]
@@ -90,6 +90,7 @@ namespace BitView.Tests
             DecimalDataBindingAdapter dec = new DecimalDataBindingAdapter();
             Assert.AreEqual("165", Format(dec, 165L, typeof(string)));
             Assert.AreEqual(165L, Parse(dec, "165", typeof(long)));
+            Assert.That(Parse(dec, "", typeof(long)), Is.TypeOf<long>().And.EqualTo(0));
             Assert.Throws<BitViewParseException>(() => Parse(dec, "1x", typeof(long)));
         }
 

@@ -199,8 +199,9 @@ namespace BitViewer {
 		/// Shows the About Dialog Box
 		/// </summary>
 		private void ShowAboutDialog() {
-			AboutBox about = new AboutBox();
-			about.ShowDialog();
+			using (AboutBox about = new AboutBox()) {
+				about.ShowDialog();
+			}
 		}
 		#endregion
 

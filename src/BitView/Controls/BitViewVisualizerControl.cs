@@ -46,6 +46,7 @@ namespace BitView.Controls
         protected string text1, text2;
         protected bool truncatePattern;
         protected bool hideInactiveBits;
+        protected bool hideOffsetSlideBar;
         protected BitView.Core.DataBitType dataBitType;
 
         protected override void Dispose(bool disposing)
@@ -174,7 +175,7 @@ namespace BitView.Controls
         [Category("Custom Properties")]
         [Description("Max number of boxes. Range 1-32.")]
         [Browsable(true)]
-        [DefaultValue(8)]
+        [DefaultValue(MAX_BITS)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int MaxSize
         {
@@ -342,12 +343,13 @@ namespace BitView.Controls
         {
             get
             {
-                // This follows trackBar.Visible, so it also reads true while the whole control is
-                // hidden.
-                return !trackBar.Visible;
+                // The setting is kept apart from trackBar.Visible, which also reads false while the
+                // whole control is hidden.
+                return hideOffsetSlideBar;
             }
             set
             {
+                this.hideOffsetSlideBar = value;
                 trackBar.Visible = !value;
                 Invalidate();
             }

@@ -54,9 +54,7 @@ namespace BitView.Core.DataBindingAdapters
                     e.Value = long.Parse((string)e.Value, System.Globalization.NumberStyles.Integer);
                 }
                 else {
-                    // This stores a boxed int, not a long, so the bound value's runtime type
-                    // differs from the parsed case.
-                    e.Value = 0;
+                    e.Value = 0L;
                 }
             } catch (Exception ex) {
                 throw new BitViewParseException("Failed to parse Decimal value: " + ex.Message);

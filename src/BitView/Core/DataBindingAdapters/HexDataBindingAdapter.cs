@@ -49,9 +49,8 @@ namespace BitView.Core.DataBindingAdapters
             string s = (string)e.Value;
             try {
                 if (s == "") {
-                    // Empty text means zero, which Format shows as an empty box; this stores an
-                    // int, not a long.
-                    e.Value = 0;
+                    // Empty text means zero, which Format shows as an empty box.
+                    e.Value = 0L;
                 }
                 else {
                     // An optional 0x or 0X prefix is stripped, which HexNumber parsing alone would
