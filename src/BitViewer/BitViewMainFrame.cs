@@ -125,21 +125,21 @@ namespace BitViewer {
 		/// </summary>
 		private void LoadApplicationSettings() {
 			// Load Settings
-			Properties.Settings logFile = Properties.Settings.Default;
+			Properties.Settings settings = Properties.Settings.Default;
 			// Setting SelectedValue raises SelectedIndexChanged, which pushes the restored bit
 			// type to both data controls and all visualisers.
-			cboxBitSize.SelectedValue = logFile.BitSize;
+			cboxBitSize.SelectedValue = settings.BitSize;
 			// Restore Data Controls
-			bvcOne.Value = logFile.Data1Value;
-			bvcTwo.Value = logFile.Data2Value;
+			bvcOne.Value = settings.Data1Value;
+			bvcTwo.Value = settings.Data2Value;
 
 			// Restore View (View/Editor Mode)
-			btnViewMode.Checked = logFile.ExpandedView;
+			btnViewMode.Checked = settings.ExpandedView;
 
 			// Restore Offset of Bevahioral Visualiser and Repeating Visualiser
-			bvVisOffset.Offset = logFile.VisualiserOffset;
+			bvVisOffset.Offset = settings.VisualiserOffset;
 			// bvVis has no saved offset and keeps the zero set by Reset.
-			bvVisRep.Offset = logFile.RepeatingVisualiserOffset;
+			bvVisRep.Offset = settings.RepeatingVisualiserOffset;
 		}
 
 		/// <summary>
@@ -147,26 +147,26 @@ namespace BitViewer {
 		/// </summary>
 		private void SaveApplicationSettings() {
 			// Load Settings
-			Properties.Settings logFile = Properties.Settings.Default;
+			Properties.Settings settings = Properties.Settings.Default;
 
 			// Save Data in Data Controls
-			logFile.Data1Value = bvcOne.Value;
+			settings.Data1Value = bvcOne.Value;
 			// Settings are saved only from the tray Exit item, so closing the window or ending the
 			// session keeps the previous values.
-			logFile.Data2Value = bvcTwo.Value;
+			settings.Data2Value = bvcTwo.Value;
 
 			// Save View
-			logFile.ExpandedView = btnViewMode.Checked;
+			settings.ExpandedView = btnViewMode.Checked;
 
 			// Save Offset of Visualilzers
-			logFile.VisualiserOffset = bvVisOffset.Offset;
-			logFile.RepeatingVisualiserOffset = bvVisRep.Offset;
+			settings.VisualiserOffset = bvVisOffset.Offset;
+			settings.RepeatingVisualiserOffset = bvVisRep.Offset;
 
 			// Save Bit Size.
-			logFile.BitSize = (DataBitType)cboxBitSize.SelectedValue;
+			settings.BitSize = (DataBitType)cboxBitSize.SelectedValue;
 
 			// Without Save the changes stay in memory and are lost at exit.
-			logFile.Save();
+			settings.Save();
 		}
 
 		/// <summary>
