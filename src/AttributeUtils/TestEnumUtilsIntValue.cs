@@ -38,11 +38,8 @@ namespace AttributeUtils
             Assert.AreEqual(expected, actual);
         }
 
-        /// <summary>
-        /// This checks the int values despite its name.
-        /// </summary>
         [Test]
-        public void TestGetStringValues() {
+        public void TestGetIntValues() {
             int[] actual = EnumUtils.GetIntValues<TestEnum>();
             Assert.AreEqual(expected, actual);
         }
