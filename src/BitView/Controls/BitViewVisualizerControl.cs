@@ -207,13 +207,11 @@ namespace BitView.Controls
             }
             set
             {
-                // The type is stored first and is kept even if the lookup or truncation below
-                // throws. Such exceptions are discarded and the control still repaints.
+                // The type is stored first and is kept even if the truncation below throws. Such
+                // exceptions are discarded and the control still repaints.
                 this.dataBitType = value;
-                int size;
                 try
                 {
-                    size = AttributeUtils.EnumUtils.GetIntValue<BitView.Core.DataBitType>(value);
                     // Both values lose the bits above the new width, e.g. 0x1FF becomes 0xFF for
                     // an 8-bit type.
                     data1 = BitView.Core.BitLibUInt32.Truncate(this.data1, value);

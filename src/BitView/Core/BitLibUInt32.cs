@@ -21,7 +21,7 @@ namespace BitView.Core
             if (value == 0)
                 return -1;
 
-            string bin = Convert.ToString((long)value, 2).PadLeft(windowWidth, '0');
+            string bin = Convert.ToString(value, 2).PadLeft(windowWidth, '0');
             return bin.IndexOf('1');
         }
 
@@ -52,7 +52,7 @@ namespace BitView.Core
             if (data == 0)
                 return 0;
 
-            string bin = Convert.ToString((long)data, 2);
+            string bin = Convert.ToString(data, 2);
             return bin.Length;
         }
 

@@ -37,7 +37,7 @@ namespace BitView.Core
                 // Only set if our value is different than existing one.
                 // Also validate the value.
                 if (data != val &&
-                    ValidValueRange((long)val)) {
+                    ValidValueRange(val)) {
                     data = val;
                     // Raise event that data has changed.
                     OnPropertyChanged("Data");

@@ -28,8 +28,7 @@ namespace BitView.Core.DataBindingAdapters
         {
             if (e == null) return;
             if (e.DesiredType != typeof(int)) return;
-            Type type = e.Value.GetType();
-            if (type != typeof(string)) return;
+            if (e.Value.GetType() != typeof(string)) return;
         }
         #endregion
 
