@@ -33,7 +33,7 @@ namespace BitView.Controls
             set
             {
                 // Values outside 1..32 are ignored.
-                if( value >= 1 && value <= 32 )
+                if( value >= 1 && value <= MAX_BITS )
                 {
                     frameSize = value;
                     this.Invalidate();

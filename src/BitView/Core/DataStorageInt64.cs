@@ -103,12 +103,12 @@ namespace BitView.Core
                     break;
 
                 case DataBitType.DataBitType16:
-                    valid = data <= 65535;
+                    valid = data <= ushort.MaxValue;
                     break;
 
                 case DataBitType.DataBitType32:
-                    // The largest 32-bit unsigned value; a uint can never exceed it.
-                    valid = data <= 4294967295;
+                    // A uint can never exceed it.
+                    valid = data <= uint.MaxValue;
                     break;
 
                 default:
